@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+
+namespace SaleTestProduct.Model.DispatchEntity
+{
+    /// <summary>
+    /// 成员订购预开通反馈
+    /// </summary>
+    public class MemberPreOpenResultInfo
+    {
+        private string productCode;
+        private string eCCode;
+        private string eCPrdCode;
+        private List<MemberPreOpenResultMemberInfo> members;
+        public string ProductCode
+        {
+            get { return productCode; }
+            set { productCode = value; }
+        }
+        public string ECCode
+        {
+            get { return eCCode; }
+            set { eCCode = value; }
+        }
+        public string ECPrdCode
+        {
+            get { return eCPrdCode; }
+            set { eCPrdCode = value; }
+        }
+        public List<MemberPreOpenResultMemberInfo> Members
+        {
+            get { return members; }
+            set { members = value; }
+        }
+    }
+}
