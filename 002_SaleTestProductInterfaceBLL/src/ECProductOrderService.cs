@@ -255,9 +255,8 @@ namespace SaleTestProduct.InterfaceBLL
                 manager.UserAccount = useraccount;
                 manager.UserPwd = userpass;
 
-                // The check is <= 1, so a result of exactly 1 also throws and rolls back the
-                // transaction.
-                if (ECProductManagerBLL.Update(manager) <= 1)
+                // No row updated throws and rolls back the transaction.
+                if (ECProductManagerBLL.Update(manager) <= 0)
                     throw new Exception("修改管理员信息失败: orderid " + orderid);
             }
         }
@@ -346,9 +345,8 @@ namespace SaleTestProduct.InterfaceBLL
                 {
                     foreach (ADCProvisioningRequestBODYServicePARAMMAP paraservice in service.PARAMMAP)
                     {
-                        // Service attributes use type 2 and pass serviceinfoid as both the order
-                        // id and the service order id.
-                        SaveAttr(paraservice.PARAMNAME, paraservice.PARAMVALUE, 2, serviceinfoid, serviceinfoid);
+                        // Service attributes use type 2 with the order id and the service order id.
+                        SaveAttr(paraservice.PARAMNAME, paraservice.PARAMVALUE, 2, addeCProductOrderInfoID, serviceinfoid);
                     }
                 }
                 #endregion

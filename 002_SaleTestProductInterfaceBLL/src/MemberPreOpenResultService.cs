@@ -42,7 +42,7 @@ namespace SaleTestProduct.InterfaceBLL
                     "MemberPreOpenResultService.MemberPreOpenResultSync", ex.ErrorMessage, ex.ToString());
                 // The message returned to the caller is the business error text, including the
                 // platform's failure reason when that is the cause.
-                return GetResponseResult(OperationResult.Failuire, ex.ErrorMessage);
+                return GetResponseResult(OperationResult.Failed, ex.ErrorMessage);
             }
         }
 
@@ -55,6 +55,7 @@ namespace SaleTestProduct.InterfaceBLL
         {
             //初始化请求ADC
             AdcSiRequest adcRequest = InitResponseForADC.InitRequestForADC("SI903", memberPreOpenResultInfo.ProductCode, false);
+            adcRequest.SvcCont = Services.ObjectToXML(memberShipRequest);
             //发送请求到ADC
             ADCInterfaceForSI adcService = new ADCInterfaceForSI();
             // A null response is treated as "no answer" from the platform.

@@ -115,10 +115,10 @@ namespace SaleTestProduct.InterfaceBLL
             string prdOrdNum = memberShipResult.BODY.PrdOrdNum;
             string ecCode = memberShipResult.BODY.ECCode;
 
-            ECProductOrderInfo ecProductOrderInfo = ECProductOrderInfoDAL.GetInfo(ecCode, prdOrdNum);
-            // Members are accepted only against a group order whose status is ReceiveSuccess. A
+            ECProductOrderInfo ecProductOrderInfo = ECProductOrderInfoDAL.GetInfoByECCodeAndECPrdCode(ecCode, prdOrdNum);
+            // Members are accepted only against a group order whose status is Normal. A
             // group order that exists in any other state is treated as absent.
-            if (ecProductOrderInfo == null || ecProductOrderInfo.OrderStatus != (int)ECProductOrderInfo.OperationType.ReceiveSuccess)
+            if (ecProductOrderInfo == null || ecProductOrderInfo.OrderStatus != (int)ECProductOrderInfo.OperationType.Normal)
             {
                 // Throwing here aborts the whole request, so no member is processed and no
                 // per-member results are returned.
@@ -396,7 +396,7 @@ namespace SaleTestProduct.InterfaceBLL
                         CreateTime = DateTime.Now,
                         MemberProductOrderID = memberProductOrderInfo.SeqNo,
                         ModifyTime = DateTime.Now,
-                        OrderStatus = (int)MemberServiceOrderInfo.OperationType.OpenNormal,
+                        OrderStatus = (int)MemberServiceOrderInfo.OperationType.Normal,
                         ServiceCode = member.Service[i].ServiceCode,
                         ServiceName = member.Service[i].ServiceName
                     };
@@ -504,7 +504,7 @@ namespace SaleTestProduct.InterfaceBLL
                         CreateTime = DateTime.Now,
                         MemberProductOrderID = memberProductOrderInfo.SeqNo,
                         ModifyTime = DateTime.Now,
-                        OrderStatus = (int)MemberServiceOrderInfo.OperationType.OpenNormal,
+                        OrderStatus = (int)MemberServiceOrderInfo.OperationType.Normal,
                         ServiceCode = member.Service[i].ServiceCode,
                         ServiceName = member.Service[i].ServiceName
                     };

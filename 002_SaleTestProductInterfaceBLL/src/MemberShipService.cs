@@ -72,7 +72,7 @@ namespace SaleTestProduct.InterfaceBLL
             string prdOrdNum = memberShip.BODY.PrdOrdNum;
             string ecCode = memberShip.BODY.ECCode;
 
-            ECProductOrderInfo info = ECProductOrderInfoDAL.GetInfo(ecCode, prdOrdNum);
+            ECProductOrderInfo info = ECProductOrderInfoDAL.GetInfoByECCodeAndECPrdCode(ecCode, prdOrdNum);
             // The enterprise order must exist and have OrderStatus 1. Otherwise the whole request
             // fails with code "1" and no member is processed.
             if (info == null || info.OrderStatus != 1)

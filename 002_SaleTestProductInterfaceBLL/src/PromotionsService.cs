@@ -36,6 +36,7 @@ namespace SaleTestProduct.InterfaceBLL
                     // A send that throws leaves earlier items already sent and skips the rest.
                     NotifyService.SendPromotionContent(c);
                 }
+                response.ResultCode = OperationResult.Success;
             }
             catch (Exception ex)
             {
