@@ -213,6 +213,8 @@ create table dbo.PromotionsOrder (
     ModifyTime timestamp,
     ModifyUser integer
 );
+-- 促销订购ID
+create sequence dbo.PromotionsOrderID;
 
 create table dbo.SIWebOrderApplyInfo (
     SeqNo serial primary key,

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SaleTestProduct.DAL;
 using SaleTestProduct.Model;
 
@@ -8,9 +9,12 @@ namespace SaleTestProduct.DAL
 {
     public class OrderContentInfoDAL
     {
+        /// <summary>
+        /// 根据ADC业务编码获取最新的定购内容
+        /// </summary>
         public static OrderContentInfo GetInfoLaterOrderContentInfo(string adcBusinessCode)
         {
-            throw new NotImplementedException();
+            return DBHelper.Query<OrderContentInfo>("select * from dbo.OrderContentInfo where ADCBusinessCode = {0} order by CreateTime desc nulls last, ID desc limit 1", adcBusinessCode).FirstOrDefault();
         }
     }
 }
