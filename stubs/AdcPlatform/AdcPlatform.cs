@@ -5,7 +5,8 @@
 // and refuses any other token; SI903 accepts a MemberShipResult holding members; SI1201 answers
 // an AuthRequest with a new ApplyNo; any other BizCode is answered "1". It writes a line per
 // request to the console. Run by hand: mono AdcPlatform.exe [URL prefix, default
-// http://127.0.0.1:18080/]; tests call AdcPlatform.Start(prefix) and AdcPlatform.Stop().
+// http://127.0.0.1:18080/]; tests call AdcPlatform.Start(prefix) and AdcPlatform.Stop() and read
+// the last request received from AdcPlatform.LastRequest.
 using System;
 using System.IO;
 using System.Net;
