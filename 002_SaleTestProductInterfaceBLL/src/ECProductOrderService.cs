@@ -547,11 +547,11 @@ namespace SaleTestProduct.InterfaceBLL
                         {
                             if (string.IsNullOrEmpty(param.PARAMNAME) || string.IsNullOrEmpty(param.PARAMNAME.Trim()))
                             {
-                                errorMessage += "业务配置参数的参数名称";
+                                errorMessage += "业务配置参数的参数名称,";
                             }
                             if (string.IsNullOrEmpty(param.PARAMVALUE) || string.IsNullOrEmpty(param.PARAMVALUE.Trim()))
                             {
-                                errorMessage += "业务配置参数的参数值";
+                                errorMessage += "业务配置参数的参数值,";
                             }
                             // Only the first parameter in each list is checked; the break also
                             // applies to the product parameters and order points below.

@@ -80,6 +80,9 @@ namespace SaleTestProduct.Tests
             AdcSiResponse empty = ECOrderData.Sync(ECOrderData.OrderXml("0", "0", "甲公司", "admin", ""));
             Assert.Equal("99", empty.ResultCode);
             Assert.Contains("SI名称不能为空", empty.ResultMsg);
+            AdcSiResponse emptyParam = ECOrderData.Sync(ECOrderData.OrderXml("0", "0", "甲公司", "admin").Replace("<PARAMVALUE>sv</PARAMVALUE>", "<PARAMVALUE></PARAMVALUE>"));
+            Assert.Equal("99", emptyParam.ResultCode);
+            Assert.EndsWith("业务配置参数的参数值不能为空", emptyParam.ResultMsg);
             Assert.Empty(ECProductOrderInfoBLL.GetList());
 
             ECOrderData.NewOrder();
