@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.IO;
 using Npgsql;
@@ -14,19 +15,15 @@ namespace SaleTestProduct.Tests
     {
         public static int Execute(string sql, params object[] args)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["SaleTestProductConnectionString"].ConnectionString))
-            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
-            {
-                for (int i = 0; i < args.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("p" + i, args[i]);
-                }
-                conn.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            return Run(sql, args, cmd => cmd.ExecuteNonQuery());
         }
 
         public static object Scalar(string sql, params object[] args)
+        {
+            return Run(sql, args, cmd => cmd.ExecuteScalar());
+        }
+
+        private static T Run<T>(string sql, object[] args, Func<NpgsqlCommand, T> run)
         {
             using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["SaleTestProductConnectionString"].ConnectionString))
             using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
@@ -36,7 +33,7 @@ namespace SaleTestProduct.Tests
                     cmd.Parameters.AddWithValue("p" + i, args[i]);
                 }
                 conn.Open();
-                return cmd.ExecuteScalar();
+                return run(cmd);
             }
         }
 
