@@ -263,8 +263,8 @@ namespace SaleTestProduct.InterfaceBLL
 
 
         /// <summary>
-        /// Updates only services that already exist under the order; a service code with no match
-        /// is skipped without error and nothing is inserted.
+        /// Updates the services that already exist under the order; a service code with no match
+        /// is a new service and is inserted under the order.
         /// </summary>
         private static void UpdateServiceData(ADCProvisioningRequestBODYService[] services, int orderid)
         {
@@ -272,6 +272,10 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 // The service list is reloaded from the database for each incoming service.
                 List<ECOrderServiceInfo> serviceInfoList = ECOrderServiceInfoBLL.GetInfoByOrderID(orderid);
+                if (!serviceInfoList.Exists(n => n.ServiceCode == service.ServiceCode))
+                {
+                    SaveServiceData(new ADCProvisioningRequestBODYService[] { service }, null, orderid);
+                }
 
                 foreach (ECOrderServiceInfo info in serviceInfoList)
                 {
@@ -286,9 +290,9 @@ namespace SaleTestProduct.InterfaceBLL
                             serviceInfo.ServiceCode = service.ServiceCode;
                             serviceInfo.ServiceName = service.ServiceName;
                           
-                            // Only OptType "1" changes the status, to 2; any other value leaves
-                            // the stored status unchanged.
-                            if (service.OptType=="1")
+                            // Only OptType "3" (cancel) changes the status, to 2; any other value
+                            // leaves the stored status unchanged.
+                            if (service.OptType=="3")
                             {
                                 //停用状态
                                 serviceInfo.ServiceOrderStatus = 2;
@@ -311,8 +315,8 @@ namespace SaleTestProduct.InterfaceBLL
 
 
         /// <summary>
-        /// Inserts every service as a new row under the newly created order, with status 1, or 2
-        /// when OptType is "1".
+        /// Inserts every service as a new row under the order, with status 1, or 2 when OptType
+        /// is "3".
         /// </summary>
         private static void SaveServiceData(ADCProvisioningRequestBODYService[] services, ECProductOrderInfo eCProductOrderInfo,int addeCProductOrderInfoID)
         {
@@ -328,7 +332,7 @@ namespace SaleTestProduct.InterfaceBLL
                 info.ServiceCode = service.ServiceCode;
                 info.ServiceName = service.ServiceName;
                 info.ServiceOrderStatus = 1;
-                if (service.OptType == "1")
+                if (service.OptType == "3")
                 {
                     //停用状态
                     info.ServiceOrderStatus = 2;
@@ -507,7 +511,7 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 errorMessage += "业务基本接入号,";
             }
-            if (string.IsNullOrEmpty(request.BODY.ECAccessPort) || string.IsNullOrEmpty(request.BODY.ECAccessPort))
+            if (string.IsNullOrEmpty(request.BODY.ECAccessPort) || string.IsNullOrEmpty(request.BODY.ECAccessPort.Trim()))
             {
                 errorMessage += "EC接入端口号,";
             }
@@ -613,7 +617,7 @@ namespace SaleTestProduct.InterfaceBLL
                     errorMessage += "转正式商用时间,";
                 }
                 if (string.IsNullOrEmpty(request.BODY.TrialInfo.TrailFlag) ||
-                    string.IsNullOrEmpty(request.BODY.TrialInfo.TrailFlag))
+                    string.IsNullOrEmpty(request.BODY.TrialInfo.TrailFlag.Trim()))
                 {
                     errorMessage += "是否存在试用期,";
                 }
@@ -645,8 +649,7 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 // Drops the last character of the trimmed message, which is the trailing comma.
                 // Example: "SI编码,优先级," becomes "SI编码,优先级" followed by the "cannot be empty"
-                // suffix. The two parameter messages at 473/477 add no comma, so when one of them
-                // is last, its final character is cut instead.
+                // suffix.
                 return errorMessage.Remove(errorMessage.Trim().Length - 1, 1) + "不能为空";
             }
             else

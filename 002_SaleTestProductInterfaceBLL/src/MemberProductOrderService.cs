@@ -222,10 +222,10 @@ namespace SaleTestProduct.InterfaceBLL
                     case MemberProductOperationType.PreOpen:
                         DealMemberPreOpen(ecPrdCode, ecCode, ecProductOrderInfo, member);
                         break;
+                    default:
+                        throw new BusinessException("操作类型不正确");
                 }
 
-                // This success message is also set when the parsed number matches no case, because
-                // the switch has no default branch.
                 errorMsg = "成功";
                 return true;
             }
@@ -257,8 +257,12 @@ namespace SaleTestProduct.InterfaceBLL
                 throw new BusinessException("成员订购信息已经存在，开通失败");
             }
 
-            // The new order is stored with status OpenNormal.
-            SaveMemberOpenInfo(ecPrdCode, ecCode, ecProductOrderInfo, member, MemberProductOrderInfo.OperationType.OpenNormal);
+            // The new order is stored with status OpenNormal, all of its rows or none.
+            using (TransactionScope transactionScope = new TransactionScope())
+            {
+                SaveMemberOpenInfo(ecPrdCode, ecCode, ecProductOrderInfo, member, MemberProductOrderInfo.OperationType.OpenNormal);
+                transactionScope.Complete();
+            }
         }
 
         private void DealMemberStatusChange(string ecPrdCode, string ecCode, ECProductOrderInfo ecProductOrderInfo, MemberShipRequestBODYMember member)
@@ -352,7 +356,11 @@ namespace SaleTestProduct.InterfaceBLL
 
             // Otherwise the member is stored in the pre-open status, which DealMemberModify will
             // not match because it only accepts normal status.
-            SaveMemberOpenInfo(ecPrdCode, ecCode, ecProductOrderInfo, member, MemberProductOrderInfo.OperationType.OpenPrepay);
+            using (TransactionScope transactionScope = new TransactionScope())
+            {
+                SaveMemberOpenInfo(ecPrdCode, ecCode, ecProductOrderInfo, member, MemberProductOrderInfo.OperationType.OpenPrepay);
+                transactionScope.Complete();
+            }
         }
 
         /// <summary>
@@ -436,7 +444,8 @@ namespace SaleTestProduct.InterfaceBLL
 
         /// <summary>
         /// Inserts the member order, then its product attributes, then each service with its
-        /// attributes. Each child row needs the parent's SeqNo, so this order is required.
+        /// attributes. Each child row needs the parent's SeqNo, so this order is required. The
+        /// callers run it in one transaction.
         /// </summary>
         private void SaveMemberOpenInfo(string ecPrdCode, string ecCode, ECProductOrderInfo ecProductOrderInfo, MemberShipRequestBODYMember member, MemberProductOrderInfo.OperationType optType)
         {
@@ -466,8 +475,6 @@ namespace SaleTestProduct.InterfaceBLL
 
             if (memberProductOrderInfo.SeqNo < 1)
             {
-                // A failure after this point leaves the rows already inserted in place. Nothing
-                // here removes them.
                 throw new BusinessException("保存数据不成功");
             }
 

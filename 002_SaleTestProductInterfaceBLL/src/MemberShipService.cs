@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Transactions;
 using SaleTestProduct.Utility;
 using SaleTestProduct.Model;
 using SaleTestProduct.Model.InterfaceXSD.SI.MemberShip;
@@ -137,7 +138,7 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 // int.Parse throws on a non-numeric OptType, so that member fails with the generic
                 // busy message. A number outside 0 to 2, such as 5, casts without error and falls
-                // to default. That does nothing but is still reported as success.
+                // to default, which fails the member.
                 MemberOperationType type = (MemberOperationType)int.Parse(member.OptType);
                 switch (type)
                 {
@@ -152,7 +153,7 @@ namespace SaleTestProduct.InterfaceBLL
                         DealMemberModify(ecPrdCode, ecCode, ecProductOrderInfo, member);
                         break;
                     default:
-                        break;
+                        throw new BusinessException("操作类型不正确");
                 }
                 // Reached only when the operation method returned without throwing.
                 errorMsg = "成功";
@@ -192,7 +193,12 @@ namespace SaleTestProduct.InterfaceBLL
                 throw new BusinessException("成员订购信息已经存在，开通失败");
             }
 
-            SaveMemberOpenInfo(ecPrdCode, ecCode, ecProductOrderInfo, member);
+            // 成员订购及其属性、服务在一个事务中保存
+            using (TransactionScope transactionScope = new TransactionScope())
+            {
+                SaveMemberOpenInfo(ecPrdCode, ecCode, ecProductOrderInfo, member);
+                transactionScope.Complete();
+            }
         }
 
         /// <summary>

@@ -131,9 +131,9 @@ namespace SaleTestProduct.InterfaceBLL
 
                 string operationName = string.Empty;                //操作的名称
 
-                // An OptType outside "0" to "5" calls no handler and leaves result at sucess with
-                // an empty operation name. That member then reports code "0" with the message
-                // "全部成功".
+                // An OptType outside "0" to "5" calls no handler and sets result to fall with an
+                // empty operation name. That member then reports code "1" with the message
+                // "全部失败".
                 switch (member.OptType)
                 {
                     case "0":
@@ -160,7 +160,9 @@ namespace SaleTestProduct.InterfaceBLL
                         operationName = "成员" + member.MemberMobile + "预开通业务";
                         result = ReadyOpen(member);
                         break;
-                    default: break;
+                    default:
+                        result = ResultEnum.fall;
+                        break;
                 }
                 // Partial and total failure both map to code "1" and differ only in the message
                 // text.
@@ -227,13 +229,13 @@ namespace SaleTestProduct.InterfaceBLL
                                + " 信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode + "地区:" + 999);
                         }
                         // Each service draws a fresh order ID before saving, and its extra
-                        // parameters below are stored under that ID.
+                        // parameters below are stored under the ID of the order saved or reused.
                         orderid = PromotionsOrderDAL.GetOrderid();
                         if (orderid <= 0)
                         {
                             throw new Exception("根据业务编码查询业务地市对应表为空,设置地市为全省的保存定购信息时获取订购ID信息失败");
                         }
-                        if (AddOrderData(member, service, "999", orderid) <= 0)
+                        if (AddOrderData(member, service, "999", ref orderid) <= 0)
                         {
                             throw new Exception("新增操作失败,因为根据业务编码查询业务地市对应表 为空 时保存定购信息失败"
                                  + " 信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode + "地区:" + 999);
@@ -256,18 +258,22 @@ namespace SaleTestProduct.InterfaceBLL
                             }
                         }
                         // A city that is not configured for the business falls back to "999" only
-                        // when "999" is configured. Otherwise the value taken from the request is
-                        // kept.
+                        // when "999" is configured. Otherwise the city is cleared, so the service
+                        // fails below.
                         if (!areaList.Exists(n => n.AreaCode == cityInRequestXml))
                         {
                             if (areaList.Exists(n => n.AreaCode == "999"))
                             {
                                 cityInRequestXml = "999";
                             }
+                            else
+                            {
+                                cityInRequestXml = string.Empty;
+                            }
                         }
                        
-                        // This is reached when the request gives no city and "999" is not
-                        // configured, so the service fails.
+                        // This is reached when the request gives no city, or one that is not
+                        // configured, and "999" is not configured, so the service fails.
                         if (string.IsNullOrEmpty(cityInRequestXml) || string.IsNullOrEmpty(cityInRequestXml.Trim()))
                         {
                             throw new Exception("报文中没有地市参数或参数与配置不一致");
@@ -279,7 +285,7 @@ namespace SaleTestProduct.InterfaceBLL
                             throw new Exception("根据业务编码查询业务地市对应表 不为空,设置地市为全省的保存定购信息时获取订购ID信息失败");
                         }
 
-                        if (AddOrderData(member, service, cityInRequestXml, orderid) == 0)
+                        if (AddOrderData(member, service, cityInRequestXml, ref orderid) == 0)
                         {
                             throw new Exception("新增操作失败,因为根据业务编码查询业务地市对应表 不为空 时保存定购信息失败"
                                 + " 信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode + "地区:" + cityInRequestXml);
@@ -624,16 +630,17 @@ namespace SaleTestProduct.InterfaceBLL
         /// <param name="member">成员</param>
         /// <param name="service">服务</param>
         /// <param name="areaCode">地市编码</param>
-        /// <param name="orderid">订购ID</param>
-        private static int AddOrderData(MemberOrderRequestBODYMember member, MemberOrderRequestBODYMemberService service, string areaCode, int orderid)
+        /// <param name="orderid">订购ID，沿用已存在的订购时改为其订购ID</param>
+        private static int AddOrderData(MemberOrderRequestBODYMember member, MemberOrderRequestBODYMemberService service, string areaCode, ref int orderid)
         {
             //判断数据是否已经存在
             PromotionsOrder existOrder = PromotionsOrderDAL.GetInfo(member.MemberMobile, service.ServiceCode, areaCode, 0);
             // An order already in status 0 for the same mobile, service and area is reused, and
             // its ID is returned instead of a new row being inserted. That ID is non-zero for an
-            // existing row, so the caller treats it as success.
+            // existing row, so the caller treats it as success, and orderid becomes its OrderID.
             if (existOrder != null)
             {
+                orderid = existOrder.OrderID;
                 return existOrder.ID;
             }
             else

@@ -95,10 +95,10 @@ namespace SaleTestProduct.InterfaceBLL
         private string GetNextSequence()
         {
             Random ran = new Random();
-            // 10000 plus Next(1000) gives 10000 to 10999. Dropping the first digit always leaves
-            // four characters, 0000 to 0999. For example, 42 gives 10042, then "0042", so the id
+            // 10000 plus Next(10000) gives 10000 to 19999. Dropping the first digit always leaves
+            // four characters, 0000 to 9999. For example, 42 gives 10042, then "0042", so the id
             // is "GD" plus 14 digits plus "0042", 20 characters.
-            int randKey = (10000 + ran.Next(1000));
+            int randKey = (10000 + ran.Next(10000));
             return "GD" + DateTime.Now.ToString("yyyyMMddHHmmss") + randKey.ToString().Remove(0, 1);
         }
 

@@ -18,11 +18,11 @@ namespace SaleTestProduct.Tests
             TestDb.Execute("insert into dbo.TestProductInfo (ProductCode, ProductName, ProductMode, MemberPreOpen, PreOpenMode) values ('P01', '测试产品', 0, 1, 0)");
         }
 
-        public static string OrderXml(string optType, string svcOptType, string ecName, string admin, string siName = "SI")
+        public static string OrderXml(string optType, string svcOptType, string ecName, string admin, string siName = "SI", string svcCode = "S01")
         {
             return "<ADCProvisioningRequest><BODY><SICode>SI01</SICode><SIName>" + siName + "</SIName><OptType>" + optType + "</OptType>"
                 + "<ECCode>EC01</ECCode><ECName>" + ecName + "</ECName><PrdCode>P01</PrdCode><PrdOrdNum>PO01</PrdOrdNum><AccessNo>10658</AccessNo><ECAccessPort>01</ECAccessPort>"
-                + "<Service><OptType>" + svcOptType + "</OptType><ServiceCode>S01</ServiceCode><ServiceName>业务一</ServiceName><StartEfft>2024-01-01</StartEfft><EndEfft>2030-01-01</EndEfft>"
+                + "<Service><OptType>" + svcOptType + "</OptType><ServiceCode>" + svcCode + "</ServiceCode><ServiceName>业务一</ServiceName><StartEfft>2024-01-01</StartEfft><EndEfft>2030-01-01</EndEfft>"
                 + "<PARAMMAP><PARAMNAME>sp</PARAMNAME><PARAMVALUE>sv</PARAMVALUE></PARAMMAP></Service>"
                 + "<PARAMMAP><PARAMNAME>pp</PARAMNAME><PARAMVALUE>pv</PARAMVALUE></PARAMMAP>"
                 + "<StartEfft>2024-01-01</StartEfft><EndEfft>2030-01-01</EndEfft><AdminUser>" + admin + "</AdminUser><Priority>1</Priority><LICENSE>L1</LICENSE></BODY></ADCProvisioningRequest>";
@@ -71,6 +71,19 @@ namespace SaleTestProduct.Tests
             Assert.Equal("乙公司", ECProductOrderInfoBLL.GetInfoByID(orderId).ECName);
             Assert.Equal("admin2", ECProductManagerBLL.GetInfoByOrderid(orderId).UserAccount);
             Assert.Single(ECProductOrderInfoBLL.GetList());
+        }
+
+        [Fact]
+        public void ChangeAddsNewServiceAndCancelsExistingOne()
+        {
+            ECOrderData.Clear();
+            int orderId = ECOrderData.NewOrder();
+
+            Assert.Equal("0", ECOrderData.Sync(ECOrderData.OrderXml("1", "1", "甲公司", "admin", svcCode: "S02")).ResultCode);
+            Assert.Equal("0", ECOrderData.Sync(ECOrderData.OrderXml("1", "3", "甲公司", "admin")).ResultCode);
+
+            Assert.Equal(new[] { "S01:2", "S02:1" }, ECOrderServiceInfoBLL.GetInfoByOrderID(orderId).OrderBy(s => s.ServiceCode).Select(s => s.ServiceCode + ":" + s.ServiceOrderStatus));
+            Assert.Equal("sv", ECProductAttrBLL.GetInfoByServicesOrderID(orderId, ECOrderServiceInfoBLL.GetInfoByOrderIDAndServiceCode(orderId, "S02").SeqNo).Single().AppendAttrValue);
         }
 
         [Fact]

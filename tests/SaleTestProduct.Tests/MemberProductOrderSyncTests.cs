@@ -61,6 +61,17 @@ namespace SaleTestProduct.Tests
         }
 
         [Fact]
+        public void OpenWhoseAttributeFailsStoresNothingAndCanBeRetried()
+        {
+            ECOrderData.Clear();
+            ECOrderData.NewOrder();
+
+            Assert.Equal("1:系统繁忙，操作失败", Sync("0", new string('a', 501)));
+            Assert.Null(TestDb.Scalar("select SeqNo from dbo.MemberProductOrderInfo"));
+            Assert.Equal("0:成功", Sync("0"));
+        }
+
+        [Fact]
         public void PreOpenFollowsProductSetting()
         {
             ECOrderData.Clear();

@@ -55,6 +55,17 @@ namespace SaleTestProduct.Tests
         }
 
         [Fact]
+        public void OpenWhoseAttributeFailsStoresNothingAndCanBeRetried()
+        {
+            ECOrderData.Clear();
+            int orderId = ECOrderData.NewOrder();
+
+            Assert.Equal(new[] { "m1:1" }, Sync(Member("0", "m1", new string('a', 501))));
+            Assert.Null(Order(orderId, "m1"));
+            Assert.Equal(new[] { "m1:0" }, Sync(Member("0", "m1", "a")));
+        }
+
+        [Fact]
         public void MembersOfPausedOrderAreRefused()
         {
             ECOrderData.Clear();

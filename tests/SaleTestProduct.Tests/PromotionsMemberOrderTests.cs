@@ -93,9 +93,10 @@ namespace SaleTestProduct.Tests
             Assert.Equal("999", TestDb.Scalar("select string_agg(AreaCode, ',') from dbo.BusinessSupportArea where ADCBusinessCode = 'PS03'"));
             Assert.Equal("999:0", Orders("PS03"));
 
-            // 没有地市参数且业务不支持全省：失败，不存订购
+            // 没有地市参数或地市未配置，且业务不支持全省：失败，不存订购
             Areas("PS04", "200");
             Assert.Equal("1", Call("13800000004", "0", "PS04"));
+            Assert.Equal("1", Call("13800000004", "0", "PS04", "city", "300"));
             Assert.Equal("", Orders("PS04"));
         }
 
@@ -127,6 +128,9 @@ namespace SaleTestProduct.Tests
             Areas("PS01", "999");
             Call("13800000001", "0", "PS01", "city", "200", "color", "red");
             Assert.Equal("city=200,color=red", Params("13800000001"));
+            // 再次开通沿用已有订购，扩展参数存在该订购下
+            Assert.Equal("0", Call("13800000001", "0", "PS01", "city", "200"));
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from dbo.ParamOfPromotionsOrder where OrderID not in (select OrderID from dbo.PromotionsOrder)"));
 
             Assert.Equal("0", Call("13800000001", "4", "PS01", "color", "blue"));
             Assert.Equal("color=blue", Params("13800000001"));
