@@ -318,25 +318,25 @@ namespace SaleTestProduct.Model
 		{
 			add
 			{
-				PropertyChangingEventHandler h = propertyChangingHandler;
-				PropertyChangingEventHandler h2;
+				PropertyChangingEventHandler current = propertyChangingHandler;
+				PropertyChangingEventHandler original;
 				do
 				{
-					h2 = h;
-					PropertyChangingEventHandler h3 = (PropertyChangingEventHandler)Delegate.Combine(h2, value);
-					h = System.Threading.Interlocked.CompareExchange(ref propertyChangingHandler, h3, h2);
-				} while (h != h2);
+					original = current;
+					PropertyChangingEventHandler updated = (PropertyChangingEventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref propertyChangingHandler, updated, original);
+				} while (current != original);
 			}
 			remove
 			{
-				PropertyChangingEventHandler h = propertyChangingHandler;
-				PropertyChangingEventHandler h2;
+				PropertyChangingEventHandler current = propertyChangingHandler;
+				PropertyChangingEventHandler original;
 				do
 				{
-					h2 = h;
-					PropertyChangingEventHandler h3 = (PropertyChangingEventHandler)Delegate.Remove(h2, value);
-					h = System.Threading.Interlocked.CompareExchange(ref propertyChangingHandler, h3, h2);
-				} while (h != h2);
+					original = current;
+					PropertyChangingEventHandler updated = (PropertyChangingEventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref propertyChangingHandler, updated, original);
+				} while (current != original);
 			}
 		}
 
@@ -346,25 +346,25 @@ namespace SaleTestProduct.Model
 			{
 				// Lock-free subscribe. CompareExchange succeeds only if the field still holds the
 				// delegate that was read; otherwise the loop retries with the newer list.
-				PropertyChangedEventHandler h = propertyChangedHandler;
-				PropertyChangedEventHandler h2;
+				PropertyChangedEventHandler current = propertyChangedHandler;
+				PropertyChangedEventHandler original;
 				do
 				{
-					h2 = h;
-					PropertyChangedEventHandler h3 = (PropertyChangedEventHandler)Delegate.Combine(h2, value);
-					h = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, h3, h2);
-				} while (h != h2);
+					original = current;
+					PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, updated, original);
+				} while (current != original);
 			}
 			remove
 			{
-				PropertyChangedEventHandler h = propertyChangedHandler;
-				PropertyChangedEventHandler h2;
+				PropertyChangedEventHandler current = propertyChangedHandler;
+				PropertyChangedEventHandler original;
 				do
 				{
-					h2 = h;
-					PropertyChangedEventHandler h3 = (PropertyChangedEventHandler)Delegate.Remove(h2, value);
-					h = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, h3, h2);
-				} while (h != h2);
+					original = current;
+					PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, updated, original);
+				} while (current != original);
 			}
 		}
 
