@@ -33,13 +33,13 @@ namespace SaleTestProduct.InterfaceBLL
         /// <summary>
         /// 根据服务订单ID获取
         /// </summary>
-        /// <param name="serivceorderid">服务订单ID</param>
+        /// <param name="serviceorderid">服务订单ID</param>
         /// <returns></returns>
-        public static List<ECProductAttr> GetInfoByServicesOrderID(int orderid, int serivceorderid)
+        public static List<ECProductAttr> GetInfoByServicesOrderID(int orderid, int serviceorderid)
         {
             // Both the order id and the service order id are passed, not the service order id
             // alone.
-            return ECProductAttrDAL.GetInfoByServicesOrderID(orderid, serivceorderid);
+            return ECProductAttrDAL.GetInfoByServicesOrderID(orderid, serviceorderid);
         }
     }
 }

@@ -91,9 +91,8 @@ namespace SaleTestProduct.InterfaceBLL
                 // Convert.ToDateTime throws on a malformed ExecTime, and the caller reports that
                 // as an internal error rather than a data error.
                 ecProductOrderInfo.EffectTime = Convert.ToDateTime(request.BODY.ExecTime);
-                // Status 3 marks the order cancelled, and CheckInfoData refuses any later change
-                // to a cancelled order.
-                ecProductOrderInfo.OrderStatus = 3;
+                // A cancelled order is refused any later change by CheckInfoData.
+                ecProductOrderInfo.OrderStatus = (int)ECProductOrderInfo.OperationType.Cancel;
 
                 // An update that affects zero rows is treated as a failure and thrown, so the
                 // surrounding transaction is rolled back.
@@ -102,18 +101,18 @@ namespace SaleTestProduct.InterfaceBLL
                     throw new Exception("产品信息更新失败,seqNo" + ecProductOrderInfo.SeqNo);
                 }
 
-                List<ECOrderServiceInfo> ecOrderServiceInfo = ECOrderServiceInfoBLL.GetInfoByOrderID(ecProductOrderInfo.SeqNo);
-                if (ecOrderServiceInfo.Count > 0)
+                List<ECOrderServiceInfo> serviceInfoList = ECOrderServiceInfoBLL.GetInfoByOrderID(ecProductOrderInfo.SeqNo);
+                if (serviceInfoList.Count > 0)
                 {
-                    foreach(ECOrderServiceInfo key in ecOrderServiceInfo)
+                    foreach(ECOrderServiceInfo serviceInfo in serviceInfoList)
                     {
                         // Every service under the cancelled order is set to status 2, and a single
                         // failed update rolls back the order update as well.
-                        key.ServiceOrderStatus = 2;
+                        serviceInfo.ServiceOrderStatus = 2;
 
-                        if (ECOrderServiceInfoBLL.Update(key) <= 0)
+                        if (ECOrderServiceInfoBLL.Update(serviceInfo) <= 0)
                         {
-                            throw new Exception("业务注销失败: orderid :" + ecProductOrderInfo.SeqNo +"servicecode: "+key.ServiceCode);
+                            throw new Exception("业务注销失败: orderid :" + ecProductOrderInfo.SeqNo +"servicecode: "+serviceInfo.ServiceCode);
                         }
                     }
                 }
@@ -125,14 +124,14 @@ namespace SaleTestProduct.InterfaceBLL
                 ecProductOrderInfo.ECName = request.BODY.ECName;
                 ecProductOrderInfo.ECPrdCode = request.BODY.PrdOrdNum;
                 ecProductOrderInfo.EffectTime = Convert.ToDateTime(request.BODY.ExecTime);
-                // For OptType "3", status becomes 2; for "4", status becomes 1.
+                // OptType "3" pauses the order and "4" restores it to normal.
                 if (request.BODY.OptType == "3")
                 {
-                    ecProductOrderInfo.OrderStatus = 2;
+                    ecProductOrderInfo.OrderStatus = (int)ECProductOrderInfo.OperationType.Pause;
                 }
                 if (request.BODY.OptType == "4")
                 {
-                    ecProductOrderInfo.OrderStatus = 1;
+                    ecProductOrderInfo.OrderStatus = (int)ECProductOrderInfo.OperationType.Normal;
                 }
 
                 if (ECProductOrderInfoBLL.Update(ecProductOrderInfo) <= 0)
@@ -157,7 +156,7 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 return "不能修改过不存在的订购关系数据";
             }
-            if (info.OrderStatus == 3)
+            if (info.OrderStatus == (int)ECProductOrderInfo.OperationType.Cancel)
             {
                 return "不能修改已经注销的订购关系系";
             }
@@ -255,13 +254,13 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 // Only the first service entry is examined; the break stops the loop after one
                 // item.
-                foreach (ServiceStateRequestBODYService key in request.BODY.Service)
+                foreach (ServiceStateRequestBODYService service in request.BODY.Service)
                 {
-                    if (string.IsNullOrEmpty(key.ServiceCode) || string.IsNullOrEmpty(key.ServiceCode.Trim()))
+                    if (string.IsNullOrEmpty(service.ServiceCode) || string.IsNullOrEmpty(service.ServiceCode.Trim()))
                     {
                         result += "业务编码,";
                     }
-                    if (string.IsNullOrEmpty(key.ServiceName) || string.IsNullOrEmpty(key.ServiceName.Trim()))
+                    if (string.IsNullOrEmpty(service.ServiceName) || string.IsNullOrEmpty(service.ServiceName.Trim()))
                     {
                         result += "业务名称,";
                     }

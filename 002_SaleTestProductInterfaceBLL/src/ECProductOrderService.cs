@@ -18,7 +18,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// Always returns a response: a DataErr reply when validation fails, Success after commit,
         /// or Err after any exception, which is logged and not rethrown.
         /// </summary>
-        public static Proxy.AdcSiResponse ECProductOrderSync(SaleTestProduct.InterfaceBLL.Proxy.AdcSiRequest adcSiRequest)
+        public static Proxy.AdcSiResponse ECProductOrderSync(Proxy.AdcSiRequest adcSiRequest)
         {
             Proxy.AdcSiResponse response = new Proxy.AdcSiResponse();
             try
@@ -58,7 +58,7 @@ namespace SaleTestProduct.InterfaceBLL
             catch (Exception ex)
             {
                 // The full exception goes to the log only; the caller sees a generic reason.
-                SaleTestProduct.Utility.Logger.LogDebug("ECProductOrderService", "ECProductOrderSync", ex.ToString(), "集团订购信息同步");
+                Logger.LogDebug("ECProductOrderService", "ECProductOrderSync", ex.ToString(), "集团订购信息同步");
                 response = CreateResponse(ReturnType.Err, "SI内部异常", adcSiRequest);
             }
 
@@ -72,7 +72,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// Checks run in order and stop at the first failure: structure, required fields, product
         /// operation, then each service.
         /// </summary>
-        private static Proxy.AdcSiResponse CheckData(ADCProvisioningRequest request, SaleTestProduct.InterfaceBLL.Proxy.AdcSiRequest adcSiRequest)
+        private static Proxy.AdcSiResponse CheckData(ADCProvisioningRequest request, Proxy.AdcSiRequest adcSiRequest)
         {
             Proxy.AdcSiResponse response = new Proxy.AdcSiResponse();
 
@@ -102,11 +102,11 @@ namespace SaleTestProduct.InterfaceBLL
 
 
             //检查数据是否符合规范(产品级)
-            string productRespone = CheckRequestDataForOptType(info, request.BODY.OptType);
+            string productResponse = CheckRequestDataForOptType(info, request.BODY.OptType);
 
-            if (!string.IsNullOrEmpty(productRespone))
+            if (!string.IsNullOrEmpty(productResponse))
             {
-                response = CreateResponse(ReturnType.DataErr, productRespone, adcSiRequest);
+                response = CreateResponse(ReturnType.DataErr, productResponse, adcSiRequest);
                 return response;
             }
 
@@ -129,35 +129,35 @@ namespace SaleTestProduct.InterfaceBLL
 
         /// <summary>
         /// Branches on the product operation. Because validation has already passed, OptType "1"
-        /// implies Info is not null, and OptType "0" implies Info is null, so the else branch
+        /// implies info is not null, and OptType "0" implies info is null, so the else branch
         /// handles the create case.
         /// </summary>
-        private static void SaveData(ADCProvisioningRequest request, ECProductOrderInfo Info)
+        private static void SaveData(ADCProvisioningRequest request, ECProductOrderInfo info)
         {
            
 
             //优先级不能修改
 
             //订购信息已经存在
-            if (request.BODY.OptType == "1" || Info != null)
+            if (request.BODY.OptType == "1" || info != null)
             {
                 // The existing row is overwritten in full, including CreateTime, and OrderStatus
-                // is reset to 1.
-                Info.AccessNo = request.BODY.AccessNo;
-                Info.CreateTime = System.DateTime.Now;
-                Info.ECAccessPort = request.BODY.ECAccessPort;
-                Info.ECCode = request.BODY.ECCode;
-                Info.ECName = request.BODY.ECName;
-                Info.ECPrdCode = request.BODY.PrdOrdNum;
-                Info.EffectTime = Convert.ToDateTime(request.BODY.StartEfft);
-                Info.ExpireTime = Convert.ToDateTime(request.BODY.EndEfft);
-                Info.ModifyTime = System.DateTime.Now;
-                Info.OrderStatus = 1;
-                Info.ProductCode = request.BODY.PrdCode;
-                Info.ProductName = ECProductOrderInfoBLL.GetPrdName(Info.ProductCode);
+                // is reset to Normal.
+                info.AccessNo = request.BODY.AccessNo;
+                info.CreateTime = System.DateTime.Now;
+                info.ECAccessPort = request.BODY.ECAccessPort;
+                info.ECCode = request.BODY.ECCode;
+                info.ECName = request.BODY.ECName;
+                info.ECPrdCode = request.BODY.PrdOrdNum;
+                info.EffectTime = Convert.ToDateTime(request.BODY.StartEfft);
+                info.ExpireTime = Convert.ToDateTime(request.BODY.EndEfft);
+                info.ModifyTime = System.DateTime.Now;
+                info.OrderStatus = (int)ECProductOrderInfo.OperationType.Normal;
+                info.ProductCode = request.BODY.PrdCode;
+                info.ProductName = ECProductOrderInfoBLL.GetPrdName(info.ProductCode);
 
                 //优先级不允许修改
-                int orderinfoid = ECProductOrderInfoBLL.Update(Info);
+                int orderinfoid = ECProductOrderInfoBLL.Update(info);
 
                 // The value returned by Update is used as the order id for every child row below,
                 // so a negative result must abort the whole save.
@@ -170,36 +170,36 @@ namespace SaleTestProduct.InterfaceBLL
                 UpdateServiceData(request.BODY.Service, orderinfoid);
 
                 //修改下管理员信息
-                UpdateMamagerInfo(string.Empty, string.Empty, request.BODY.AdminUser, orderinfoid, request.BODY.AdminUser, string.Empty);
+                UpdateManagerInfo(string.Empty, string.Empty, request.BODY.AdminUser, orderinfoid, request.BODY.AdminUser, string.Empty);
             }
             else
             {
                 #region /*插入数据代码开始*/
                 //添加新的信息
-                ECProductOrderInfo Info2 = new ECProductOrderInfo();
-                Info2.AccessNo = request.BODY.AccessNo;
-                Info2.CreateTime = System.DateTime.Now;
-                Info2.ECAccessPort = request.BODY.ECAccessPort;
-                Info2.ECCode = request.BODY.ECCode;
-                Info2.ECName = request.BODY.ECName;
-                Info2.ECPrdCode = request.BODY.PrdOrdNum;
-                Info2.EffectTime = Convert.ToDateTime(request.BODY.StartEfft);
-                Info2.ExpireTime = Convert.ToDateTime(request.BODY.EndEfft);
-                Info2.ModifyTime = System.DateTime.Now;
-                Info2.OrderStatus = 1;
-                Info2.ProductCode = request.BODY.PrdCode;
-                Info2.ProductName = ECProductOrderInfoBLL.GetPrdName(Info2.ProductCode);
+                ECProductOrderInfo newInfo = new ECProductOrderInfo();
+                newInfo.AccessNo = request.BODY.AccessNo;
+                newInfo.CreateTime = System.DateTime.Now;
+                newInfo.ECAccessPort = request.BODY.ECAccessPort;
+                newInfo.ECCode = request.BODY.ECCode;
+                newInfo.ECName = request.BODY.ECName;
+                newInfo.ECPrdCode = request.BODY.PrdOrdNum;
+                newInfo.EffectTime = Convert.ToDateTime(request.BODY.StartEfft);
+                newInfo.ExpireTime = Convert.ToDateTime(request.BODY.EndEfft);
+                newInfo.ModifyTime = System.DateTime.Now;
+                newInfo.OrderStatus = (int)ECProductOrderInfo.OperationType.Normal;
+                newInfo.ProductCode = request.BODY.PrdCode;
+                newInfo.ProductName = ECProductOrderInfoBLL.GetPrdName(newInfo.ProductCode);
 
                 // The id returned by Add becomes the OrderID for the services, attributes and
                 // manager that follow.
-                int addorderid = ECProductOrderInfoBLL.Add(Info2);
+                int addorderid = ECProductOrderInfoBLL.Add(newInfo);
                 if (addorderid < 0)
                 {
                     throw new Exception("产品级数据保存错误");
                 }
 
                 //保存业务数据
-                SaveServiceData(request.BODY.Service, Info2, addorderid);
+                SaveServiceData(request.BODY.Service, newInfo, addorderid);
 
                 //保存产品配置项扩展属性
                 if (request.BODY.PARAMMAP != null && request.BODY.PARAMMAP.Length > 0)
@@ -213,7 +213,7 @@ namespace SaleTestProduct.InterfaceBLL
                 }
 
                 //保存管理员信息
-                SaveMamagerInfo(string.Empty, string.Empty, request.BODY.AdminUser, addorderid, request.BODY.AdminUser, string.Empty);
+                SaveManagerInfo(string.Empty, string.Empty, request.BODY.AdminUser, addorderid, request.BODY.AdminUser, string.Empty);
                 #endregion
             }
             
@@ -223,7 +223,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// Inserts the admin account for an order. A negative result from the data layer throws,
         /// which rolls back the surrounding transaction.
         /// </summary>
-        private static void SaveMamagerInfo(string email, string mobile, string name, int orderid, string useraccount, string userpass)
+        private static void SaveManagerInfo(string email, string mobile, string name, int orderid, string useraccount, string userpass)
         {
             ECProductManager manager = new ECProductManager();
             manager.CreateTime = System.DateTime.Now;
@@ -244,7 +244,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// <summary>
         /// If no manager row exists for the order, nothing is updated and no error is raised.
         /// </summary>
-        private static void UpdateMamagerInfo(string email, string mobile, string name, int orderid, string useraccount, string userpass)
+        private static void UpdateManagerInfo(string email, string mobile, string name, int orderid, string useraccount, string userpass)
         {
             ECProductManager manager = ECProductManagerBLL.GetInfoByOrderid(orderid);
             if (manager != null)
@@ -318,7 +318,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// Inserts every service as a new row under the order, with status 1, or 2 when OptType
         /// is "3".
         /// </summary>
-        private static void SaveServiceData(ADCProvisioningRequestBODYService[] services, ECProductOrderInfo eCProductOrderInfo,int addeCProductOrderInfoID)
+        private static void SaveServiceData(ADCProvisioningRequestBODYService[] services, ECProductOrderInfo orderInfo,int orderid)
         {
             foreach (ADCProvisioningRequestBODYService service in services)
             {
@@ -328,7 +328,7 @@ namespace SaleTestProduct.InterfaceBLL
                 info.EffectTime =Convert.ToDateTime( service.StartEfft);
                 info.ExpireTime = Convert.ToDateTime(service.EndEfft);
                 info.ModifyTime = System.DateTime.Now;
-                info.OrderID =addeCProductOrderInfoID;
+                info.OrderID =orderid;
                 info.ServiceCode = service.ServiceCode;
                 info.ServiceName = service.ServiceName;
                 info.ServiceOrderStatus = 1;
@@ -341,7 +341,7 @@ namespace SaleTestProduct.InterfaceBLL
                 int serviceinfoid = ECOrderServiceInfoBLL.AddInfo(info);
                 if (serviceinfoid < 0)
                 {
-                    throw new Exception("保存业务信息错误 :" + addeCProductOrderInfoID + "servicecode: " + service.ServiceCode);
+                    throw new Exception("保存业务信息错误 :" + orderid + "servicecode: " + service.ServiceCode);
                 }
 
                 //保存扩展属性
@@ -350,7 +350,7 @@ namespace SaleTestProduct.InterfaceBLL
                     foreach (ADCProvisioningRequestBODYServicePARAMMAP paraservice in service.PARAMMAP)
                     {
                         // Service attributes use type 2 with the order id and the service order id.
-                        SaveAttr(paraservice.PARAMNAME, paraservice.PARAMVALUE, 2, addeCProductOrderInfoID, serviceinfoid);
+                        SaveAttr(paraservice.PARAMNAME, paraservice.PARAMVALUE, 2, orderid, serviceinfoid);
                     }
                 }
                 #endregion
@@ -659,7 +659,7 @@ namespace SaleTestProduct.InterfaceBLL
         }
 
 
-        private int ECProductOrderStatusChangeSync(SaleTestProduct.InterfaceBLL.Proxy.AdcSiRequest adcSiRequest)
+        private int ECProductOrderStatusChangeSync(Proxy.AdcSiRequest adcSiRequest)
         {
             return 0;
         }
@@ -670,7 +670,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// Copies the routing fields back from the request; both Err and DataErr map to result code
         /// "99", and Success maps to "0".
         /// </summary>
-        private static Proxy.AdcSiResponse CreateResponse(ReturnType returnType, string message,SaleTestProduct.InterfaceBLL.Proxy.AdcSiRequest request)
+        private static Proxy.AdcSiResponse CreateResponse(ReturnType returnType, string message,Proxy.AdcSiRequest request)
         {
             Proxy.AdcSiResponse response = new Proxy.AdcSiResponse();
             ADCProvisioningResponse bodyResponse = new ADCProvisioningResponse();

@@ -20,8 +20,7 @@ namespace SaleTestProduct.InterfaceBLL
         {
             try
             {
-                // Level 1 selects product-level attributes.
-                List<MemberOrderAttr> infos = MemberOrderAttrDAL.GetProductAttrList(orderid, 1);
+                List<MemberOrderAttr> infos = MemberOrderAttrDAL.GetProductAttrList(orderid, (int)MemberOrderAttr.AttrLevelType.Product);
                 // A null from the DAL is turned into an empty list, so callers never get null.
                 return infos == null ? new List<MemberOrderAttr>() : infos;
             }
@@ -36,15 +35,14 @@ namespace SaleTestProduct.InterfaceBLL
         /// <summary>
         /// 获取成员订购业务级扩展信息列表
         /// </summary>
-        /// <param name="serivceorderid">服务订单编号</param>
+        /// <param name="serviceorderid">服务订单编号</param>
         /// <returns></returns>
-        public static List<MemberOrderAttr> GetServiceLevelAttrInfo(int serivceorderid)
+        public static List<MemberOrderAttr> GetServiceLevelAttrInfo(int serviceorderid)
         {
             try
             {
-                // Level 2 selects service-level attributes, keyed by service order id rather than
-                // order id.
-                List<MemberOrderAttr> infos = MemberOrderAttrDAL.GetServiceAttrList(serivceorderid, 2);
+                // Service-level attributes are keyed by service order id rather than order id.
+                List<MemberOrderAttr> infos = MemberOrderAttrDAL.GetServiceAttrList(serviceorderid, (int)MemberOrderAttr.AttrLevelType.Service);
                 return infos == null ? new List<MemberOrderAttr>() : infos;
             }
             catch (Exception ex)

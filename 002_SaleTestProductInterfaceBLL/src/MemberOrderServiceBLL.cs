@@ -51,13 +51,13 @@ namespace SaleTestProduct.InterfaceBLL
         /// <summary>
 		/// 获取业务的成员订购关系
 		/// </summary>
-		/// <param name="memberAccount"></param>
+		/// <param name="memberProductOrderID"></param>
 		/// <returns></returns>
-		public List<MemberServiceOrderInfo> GetList(int memberAccount)
+		public List<MemberServiceOrderInfo> GetList(int memberProductOrderID)
 		{
 			try
 			{
-				return MemberOrderServiceInfoDAL.GetList(memberAccount);
+				return MemberOrderServiceInfoDAL.GetList(memberProductOrderID);
 			}
 			catch (Exception ex)
 			{

@@ -71,20 +71,17 @@ namespace SaleTestProduct.InterfaceBLL
         /// <param name="adcSiRequest"></param>
         public AdcSiResponse MemberProductOrderSync(AdcSiRequest adcSiRequest)
         {
-            // The instance is created first only so that GetType() can name the target type for
-            // deserialisation. The deserialised object then replaces it.
-            MemberShipRequest memberShipResult = new MemberShipRequest();
             try
             {
                 // SvcCont carries the member sync body as XML. A malformed body throws here and
                 // ends up in the generic catch as an application error, not a business error.
-                memberShipResult = (MemberShipRequest)Services.XMLToObject(adcSiRequest.SvcCont, memberShipResult.GetType());
+                MemberShipRequest memberShipRequest = (MemberShipRequest)Services.XMLToObject(adcSiRequest.SvcCont, typeof(MemberShipRequest));
 
                 // Rejects a null root or a null BODY before DealRequest reads BODY.PrdOrdNum and
                 // BODY.ECCode.
-                CheckRequestBody(memberShipResult);
+                CheckRequestBody(memberShipRequest);
 
-                string svcCont = DealRequest(memberShipResult);
+                string svcCont = DealRequest(memberShipRequest);
 
                 // Per-member failures do not fail the call. They are carried inside svcCont, so
                 // the platform still gets a success envelope when some members were rejected.
@@ -110,10 +107,10 @@ namespace SaleTestProduct.InterfaceBLL
         /// Processes every member in the body independently and builds the per-member result XML.
         /// The group order is checked once, before any member is handled.
         /// </summary>
-        private string DealRequest(MemberShipRequest memberShipResult)
+        private string DealRequest(MemberShipRequest memberShipRequest)
         {
-            string prdOrdNum = memberShipResult.BODY.PrdOrdNum;
-            string ecCode = memberShipResult.BODY.ECCode;
+            string prdOrdNum = memberShipRequest.BODY.PrdOrdNum;
+            string ecCode = memberShipRequest.BODY.ECCode;
 
             ECProductOrderInfo ecProductOrderInfo = ECProductOrderInfoDAL.GetInfoByECCodeAndECPrdCode(ecCode, prdOrdNum);
             // Members are accepted only against a group order whose status is Normal. A
@@ -125,20 +122,19 @@ namespace SaleTestProduct.InterfaceBLL
                 throw new BusinessException("1", "集团订购信息不存在");
             }
 
-            MemberShipResponse memberShipResonseEntity = new MemberShipResponse();
+            MemberShipResponse memberShipResponseEntity = new MemberShipResponse();
 
-            memberShipResonseEntity.BODY = new MemberShipResponseBODY()
+            memberShipResponseEntity.BODY = new MemberShipResponseBODY()
             {
                 ECCode = ecCode,
                 PrdOrdNum = prdOrdNum
             };
 
             List<MemberShipResponseBODYMember> memberList = new List<MemberShipResponseBODYMember>();
-            int successCountMember = 0;
 
             // BODY.Member is iterated without a null check. A body with no Member element throws
             // and becomes an application error.
-            foreach (MemberShipRequestBODYMember member in memberShipResult.BODY.Member)
+            foreach (MemberShipRequestBODYMember member in memberShipRequest.BODY.Member)
             {
                 string errorMsg = string.Empty;
                 // DealMember catches its own exceptions, so one failing member never stops the
@@ -153,12 +149,10 @@ namespace SaleTestProduct.InterfaceBLL
                     ResultMsg = errorMsg
                 };
                 memberList.Add(memberNew);
-                if (returnValue)
-                    successCountMember++;
             }
-            memberShipResonseEntity.BODY.Member = memberList.ToArray();
+            memberShipResponseEntity.BODY.Member = memberList.ToArray();
 
-            return Services.ObjectToXML(memberShipResonseEntity);
+            return Services.ObjectToXML(memberShipResponseEntity);
         }
 
         /// <summary>
@@ -318,7 +312,7 @@ namespace SaleTestProduct.InterfaceBLL
 
             // Product and service attributes are added or updated in place. The order row itself
             // is not rewritten.
-            UpdateParamap(member, memberProductOrderInfo);
+            UpdateParamMap(member, memberProductOrderInfo);
         }
 
         private void DealMemberPreOpen(string ecPrdCode, string ecCode, ECProductOrderInfo ecProductOrderInfo, MemberShipRequestBODYMember member)
@@ -368,7 +362,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// service-level attributes for an existing order. Earlier writes are not rolled back if a
         /// later one fails.
         /// </summary>
-        private void UpdateParamap(MemberShipRequestBODYMember member, MemberProductOrderInfo memberProductOrderInfo)
+        private void UpdateParamMap(MemberShipRequestBODYMember member, MemberProductOrderInfo memberProductOrderInfo)
         {
             ///修改产品级属性
             if (member.PARAMMAP != null && member.PARAMMAP.Length > 0)

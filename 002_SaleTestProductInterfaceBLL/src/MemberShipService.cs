@@ -37,11 +37,10 @@ namespace SaleTestProduct.InterfaceBLL
         {
             try
             {
-                MemberShipForMultiServicesRequest memberShip = new MemberShipForMultiServicesRequest();
                 // If the XML does not bind to the request type, the exception falls to the generic
                 // handler below. The caller then gets the application error response, not a
                 // business error.
-                memberShip = (MemberShipForMultiServicesRequest)Services.XMLToObject(adcSiRequest.SvcCont, memberShip.GetType());
+                MemberShipForMultiServicesRequest memberShip = (MemberShipForMultiServicesRequest)Services.XMLToObject(adcSiRequest.SvcCont, typeof(MemberShipForMultiServicesRequest));
                 // This must run before DealRequest, because DealRequest reads BODY with no null
                 // check of its own.
                 CheckRequestBody(memberShip);
@@ -74,9 +73,9 @@ namespace SaleTestProduct.InterfaceBLL
             string ecCode = memberShip.BODY.ECCode;
 
             ECProductOrderInfo info = ECProductOrderInfoDAL.GetInfoByECCodeAndECPrdCode(ecCode, prdOrdNum);
-            // The enterprise order must exist and have OrderStatus 1. Otherwise the whole request
-            // fails with code "1" and no member is processed.
-            if (info == null || info.OrderStatus != 1)
+            // The enterprise order must exist and be Normal. Otherwise the whole request fails
+            // with code "1" and no member is processed.
+            if (info == null || info.OrderStatus != (int)ECProductOrderInfo.OperationType.Normal)
                 throw new BusinessException("1", "集团订购信息不存在");
 
             #region response
@@ -90,7 +89,6 @@ namespace SaleTestProduct.InterfaceBLL
             List<MemberShipForMultiServicesResponseBODYMember> members = new List<MemberShipForMultiServicesResponseBODYMember>();
             #endregion response
 
-            int successCount = 0;
             // A null Members array throws here. That is caught as a general exception in
             // MemberShipSync, so the whole request fails rather than reporting per member.
             foreach (MemberShipForMultiServicesRequestBODYMember member in memberShip.BODY.Members)
@@ -110,11 +108,6 @@ namespace SaleTestProduct.InterfaceBLL
                 };
 
                 members.Add(resMember);
-
-                if (isSuccess)
-                {
-                    successCount++;
-                }
             }
 
             // With an empty Members array the response still returns, with an empty member list.
@@ -220,7 +213,7 @@ namespace SaleTestProduct.InterfaceBLL
             }
 
             //更新成员订购信息状态
-            bool isSuccess = MemberProductOrderInfoDAL.UpdateOrderStatus(memberProductOrderInfo.SeqNo, 3);
+            bool isSuccess = MemberProductOrderInfoDAL.UpdateOrderStatus(memberProductOrderInfo.SeqNo, (int)MemberProductOrderInfo.OperationType.Cancel);
             if (!isSuccess)
             {
                 throw new BusinessException("注销成员订购失败");
@@ -246,7 +239,7 @@ namespace SaleTestProduct.InterfaceBLL
             }
 
             //处理成员附加属性
-            UpdateParamap(member, memberProductOrderInfo);
+            UpdateParamMap(member, memberProductOrderInfo);
         }
 
         /// <summary>
@@ -271,7 +264,7 @@ namespace SaleTestProduct.InterfaceBLL
                 Mobile = member.MemberMobile,
                 ModifyTime = DateTime.Now,
                 OrderID = ecProductOrderInfo.SeqNo,
-                OrderStatus = 1,
+                OrderStatus = (int)MemberProductOrderInfo.OperationType.OpenNormal,
                 ProductCode = ecProductOrderInfo.ProductCode
             };
 
@@ -284,7 +277,7 @@ namespace SaleTestProduct.InterfaceBLL
             //保存成员产品级附加属性信息
             if (member.PARAMMAP != null && member.PARAMMAP.Length > 0)
             {
-                // These are product-level attributes (AttrType 1). They link to the member order
+                // These are product-level attributes. They link to the member order
                 // only and have no service order id.
                 foreach (MemberShipForMultiServicesRequestBODYMemberPARAMMAP attr in member.PARAMMAP)
                 {
@@ -294,7 +287,7 @@ namespace SaleTestProduct.InterfaceBLL
                         ModifyTime = DateTime.Now,
                         AppendAttrName = attr.PARAMNAME,
                         AppendAttrValue = attr.PARAMVALUE,
-                        AttrType = 1,
+                        AttrType = (int)MemberOrderAttr.AttrLevelType.Product,
                         MemberOrderID = modelMemItem.SeqNo,
                     };
                     // Each attribute row's SeqNo is checked, so the first failed row stops this
@@ -317,7 +310,7 @@ namespace SaleTestProduct.InterfaceBLL
                         CreateTime = DateTime.Now,
                         MemberProductOrderID = modelMemItem.SeqNo,
                         ModifyTime = DateTime.Now,
-                        OrderStatus = 1,
+                        OrderStatus = (int)MemberServiceOrderInfo.OperationType.Normal,
                         ServiceCode = service.ServiseCode,
                         ServiceName = service.ServiseName
                     };
@@ -331,7 +324,7 @@ namespace SaleTestProduct.InterfaceBLL
                     {
                         foreach (MemberShipForMultiServicesRequestBODYMemberServiceUSERINFOMAP attr in service.USERINFOMAP)
                         {
-                            // These are service-level attributes (AttrType 2). They carry both the
+                            // These are service-level attributes. They carry both the
                             // member order id and the service order id.
                             MemberOrderAttr modelAttr = new MemberOrderAttr()
                             {
@@ -339,7 +332,7 @@ namespace SaleTestProduct.InterfaceBLL
                                 ModifyTime = DateTime.Now,
                                 AppendAttrName = attr.ItemName,
                                 AppendAttrValue = attr.ItemValue,
-                                AttrType = 2,
+                                AttrType = (int)MemberOrderAttr.AttrLevelType.Service,
                                 MemberOrderID = modelMemItem.SeqNo,
                                 MemberServiceOrderID = modelService.SeqNo
                             };
@@ -357,7 +350,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// </summary>
         /// <param name="member"></param>
         /// <param name="memberProductOrderInfo"></param>
-        private void UpdateParamap(MemberShipForMultiServicesRequestBODYMember member, MemberProductOrderInfo memberProductOrderInfo)
+        private void UpdateParamMap(MemberShipForMultiServicesRequestBODYMember member, MemberProductOrderInfo memberProductOrderInfo)
         {
             //保存成员产品级附加属性信息
             if (member.PARAMMAP != null && member.PARAMMAP.Length > 0)
@@ -372,7 +365,7 @@ namespace SaleTestProduct.InterfaceBLL
                         ModifyTime = DateTime.Now,
                         AppendAttrName = attr.PARAMNAME,
                         AppendAttrValue = attr.PARAMVALUE,
-                        AttrType = 1,
+                        AttrType = (int)MemberOrderAttr.AttrLevelType.Product,
                         MemberOrderID = memberProductOrderInfo.SeqNo,
                     };
                     // This adds or updates the product-level attribute. SeqNo must still be set
@@ -393,12 +386,12 @@ namespace SaleTestProduct.InterfaceBLL
                         CreateTime = DateTime.Now,
                         MemberProductOrderID = memberProductOrderInfo.SeqNo,
                         ModifyTime = DateTime.Now,
-                        OrderStatus = 1,
+                        OrderStatus = (int)MemberServiceOrderInfo.OperationType.Normal,
                         ServiceCode = service.ServiseCode,
                         ServiceName = service.ServiseName
                     };
                     // This adds or updates the service for the existing member order. The new
-                    // service always starts with OrderStatus 1.
+                    // service always starts Normal.
                     MemberOrderServiceInfoDAL.AddOrUpdate(modelService);
                     if (modelService.SeqNo < 1)
                         throw new BusinessException("保存数据不成功");
@@ -417,7 +410,7 @@ namespace SaleTestProduct.InterfaceBLL
                                 ModifyTime = DateTime.Now,
                                 AppendAttrName = attr.ItemName,
                                 AppendAttrValue = attr.ItemValue,
-                                AttrType = 2,
+                                AttrType = (int)MemberOrderAttr.AttrLevelType.Service,
                                 MemberOrderID = memberProductOrderInfo.SeqNo,
                                 MemberServiceOrderID = modelService.SeqNo
                             };

@@ -1,4 +1,5 @@
 using SaleTestProduct.DAL;
+using SaleTestProduct.InterfaceBLL.Proxy;
 using SaleTestProduct.Model;
 using SaleTestProduct.Utility;
 using System;
@@ -37,9 +38,9 @@ namespace SaleTestProduct.InterfaceBLL
         /// </summary>
         /// <param name="adcSiRequest">请求报文体</param>
         /// <returns>响应报文体</returns>
-        public static SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse MemberOrderInterface(SaleTestProduct.InterfaceBLL.Proxy.AdcSiRequest adcSiRequest)
+        public static AdcSiResponse MemberOrderInterface(AdcSiRequest adcSiRequest)
         {
-            SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse adcSiResponse = new SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse();
+            AdcSiResponse adcSiResponse = new AdcSiResponse();
 
           
             MemberOrderRequest memberOrderRequest;
@@ -59,7 +60,7 @@ namespace SaleTestProduct.InterfaceBLL
                         adcSiResponse.SvcCont ="ADC请求报文不符合规范";
                     }
                    
-                    Logger.LogDebug("促销业务办理接口", "MemberOrderInterface", "adc请求报文不符合规范", Services.ObjectToXML((object)adcSiRequest));
+                    Logger.LogDebug("促销业务办理接口", "MemberOrderInterface", "adc请求报文不符合规范", Services.ObjectToXML(adcSiRequest));
                     adcSiResponse.ResultCode = "1";
                     adcSiResponse.ResultMsg = "请求报文不符合规范";
                     AddDatalog(adcSiResponse, adcSiRequest);
@@ -113,9 +114,9 @@ namespace SaleTestProduct.InterfaceBLL
         /// </summary>
         /// <param name="memberOrderRequestBODY">请求报文体</param>
         /// <returns>响应报文体</returns>
-        public static SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse SyncMemberList(MemberOrderRequestBODY memberOrderRequestBODY)
+        public static AdcSiResponse SyncMemberList(MemberOrderRequestBODY memberOrderRequestBODY)
         {
-            SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse adcSiResponse = new SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse();
+            AdcSiResponse adcSiResponse = new AdcSiResponse();
             MemberOrderResponse memberOrderResponse = new MemberOrderResponse();
             memberOrderResponse.BODY = new MemberOrderResponseBODY();
             // The result array is sized to the request, and exactly one result is added per
@@ -186,9 +187,9 @@ namespace SaleTestProduct.InterfaceBLL
 
                 if (singleResult == null)
                 {
-                    throw new Exception("单个成员处理信息失败\r\n" + Services.ObjectToXML((object)singleResult));
+                    throw new Exception("单个成员处理信息失败\r\n" + Services.ObjectToXML(singleResult));
                 }
-                resultList.Add((MemberOrderResponseBODYMember)singleResult);
+                resultList.Add(singleResult);
             }
             // Because CheckRequestBody rejects an empty member list, this is reached only if no
             // member produced a result.
@@ -197,7 +198,7 @@ namespace SaleTestProduct.InterfaceBLL
                 throw new Exception("成员信息处理失败,结果中没有成员信息");
             }
             resultList.CopyTo(memberOrderResponse.BODY.Member);
-            adcSiResponse.SvcCont = Services.ObjectToXML((object)memberOrderResponse);
+            adcSiResponse.SvcCont = Services.ObjectToXML(memberOrderResponse);
             return adcSiResponse;
         }
 
@@ -217,7 +218,7 @@ namespace SaleTestProduct.InterfaceBLL
                 try
                 {
                     //查询业务支持地市信息
-                    List<BusinessSupportArea> areaList = BusinessSupportAreaDAL.GetInfoByBuinessCode(service.ServiceCode);
+                    List<BusinessSupportArea> areaList = BusinessSupportAreaDAL.GetInfoByBusinessCode(service.ServiceCode);
                     // A business with no area rows is registered for area "999" first, and the
                     // order is then stored under "999". The next request for that business
                     // therefore takes the configured-area branch.
@@ -302,7 +303,7 @@ namespace SaleTestProduct.InterfaceBLL
                             if (AddServiceUSERINFOMAPData(service.ServiceCode, userinfo, orderid) == 0)
                             {
                                 throw new Exception("新增操作失败,因为保存定购信息扩展参数失败"
-                                    + " 信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode + "扩展信息:" + Services.ObjectToXML((object)userinfo));
+                                    + " 信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode + "扩展信息:" + Services.ObjectToXML(userinfo));
                             }
                         }
                     }
@@ -316,12 +317,12 @@ namespace SaleTestProduct.InterfaceBLL
                         string smsContent = "欢迎使用促销通个人收费类产品，你的订购已经开通成功，如需帮助，请回复help";
                         string mobile = member.MemberMobile;
                         string portNo = businessInfo.PortNo;
-                        string StandardBusinessCode = businessInfo.GateWayBusinessCode;
+                        string standardBusinessCode = businessInfo.GateWayBusinessCode;
                         string smsExtension = "";
                         string spID = businessInfo.SPID;
                         // The message is scheduled to take effect 3 minutes after this moment.
                         DateTime effectTime = DateTime.Now.AddMinutes(3.0);
-                        NotifyService.SendSms(spID, StandardBusinessCode, portNo, mobile, smsContent, smsExtension, effectTime);
+                        NotifyService.SendSms(spID, standardBusinessCode, portNo, mobile, smsContent, smsExtension, effectTime);
                     }
                     catch (Exception ex)
                     {
@@ -338,7 +339,7 @@ namespace SaleTestProduct.InterfaceBLL
                 }
                 rightServiceCount++;
             }
-            return GetRescult(errorServiceCount, totalServiceCount, rightServiceCount);
+            return GetResult(errorServiceCount, totalServiceCount, rightServiceCount);
         }
 
         /// <summary>
@@ -353,9 +354,8 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 try
                 {
-                    // The value 1 matches Status.off. Zero affected rows is treated as having no
-                    // order to cancel.
-                    if (PromotionsOrderDAL.UpdateStatus(member.MemberMobile, service.ServiceCode, 1) <= 0)
+                    // Zero affected rows is treated as having no order to cancel.
+                    if (PromotionsOrderDAL.UpdateStatus(member.MemberMobile, service.ServiceCode, (int)Status.off) <= 0)
                     {
                         throw new Exception("注销操作失败,因为该成员的该服务找不到定购信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode);
                     }
@@ -368,7 +368,7 @@ namespace SaleTestProduct.InterfaceBLL
                 }
                 rightServiceCount++;
             }
-            return GetRescult(errorServiceCount, totalServiceCount, rightServiceCount);
+            return GetResult(errorServiceCount, totalServiceCount, rightServiceCount);
         }
 
         /// <summary>
@@ -384,10 +384,9 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 try
                 {
-                    // This moves an order from 2 (pause) to 0 (normal), as the Status values
-                    // define them. An order in any other status matches no row and is reported as
-                    // not found.
-                    if (PromotionsOrderDAL.UpdateStatus(member.MemberMobile, service.ServiceCode, 2, 0) <= 0)
+                    // This moves an order from pause to normal. An order in any other status
+                    // matches no row and is reported as not found.
+                    if (PromotionsOrderDAL.UpdateStatus(member.MemberMobile, service.ServiceCode, (int)Status.pause, (int)Status.normal) <= 0)
                     {
                         throw new Exception("恢复操作失败,因为该成员的该服务找不到定购信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode);
                     }
@@ -400,7 +399,7 @@ namespace SaleTestProduct.InterfaceBLL
                 }
                 rightServiceCount++;
             }
-            return GetRescult(errorServiceCount, totalServiceCount, rightServiceCount);
+            return GetResult(errorServiceCount, totalServiceCount, rightServiceCount);
         }
 
         /// <summary>
@@ -416,9 +415,9 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 try
                 {
-                    // This moves an order from 0 (normal) to 2 (pause). An order that is not
-                    // currently normal counts as a failure.
-                    if (PromotionsOrderDAL.UpdateStatus(member.MemberMobile, service.ServiceCode, 0, 2) <= 0)
+                    // This moves an order from normal to pause. An order that is not currently
+                    // normal counts as a failure.
+                    if (PromotionsOrderDAL.UpdateStatus(member.MemberMobile, service.ServiceCode, (int)Status.normal, (int)Status.pause) <= 0)
                     {
                         throw new Exception("暂停操作失败,因为该成员的该服务找不到定购信息:成员:" + member.MemberMobile + "服务:" + service.ServiceCode);
                     }
@@ -432,7 +431,7 @@ namespace SaleTestProduct.InterfaceBLL
                 }
                 rightServiceCount++;
             }
-            return GetRescult(errorServiceCount, totalServiceCount, rightServiceCount);
+            return GetResult(errorServiceCount, totalServiceCount, rightServiceCount);
         }
 
         /// <summary>
@@ -481,7 +480,7 @@ namespace SaleTestProduct.InterfaceBLL
                 }
                 rightServiceCount++;
             }
-            return GetRescult(errorServiceCount, totalServiceCount, rightServiceCount);
+            return GetResult(errorServiceCount, totalServiceCount, rightServiceCount);
 
         }
 
@@ -499,7 +498,7 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 try
                 {
-                    List<BusinessSupportArea> areaList = BusinessSupportAreaDAL.GetInfoByBuinessCode(service.ServiceCode);
+                    List<BusinessSupportArea> areaList = BusinessSupportAreaDAL.GetInfoByBusinessCode(service.ServiceCode);
                     //如果查找不到地市信息则认为全省开通
                     if (areaList == null)
                     {
@@ -544,7 +543,7 @@ namespace SaleTestProduct.InterfaceBLL
                     Logger.LogDebug("促销业务办理接口", "UpdateMember", ex.Message, "追踪:" + ex.StackTrace);
                 }
             }
-            return GetRescult(errorServiceCount, totalServiceCount, rightServiceCount);
+            return GetResult(errorServiceCount, totalServiceCount, rightServiceCount);
 
 
         }
@@ -554,7 +553,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// <param name="errorServiceCount">失败服务的数量</param>
         /// <param name="memberServiceCount">成员的所有服务数</param>
         /// <param name="rightServiceCount">成功的数量</param>
-        public static ResultEnum GetRescult(int errorServiceCount, int memberServiceCount, int rightServiceCount)
+        public static ResultEnum GetResult(int errorServiceCount, int memberServiceCount, int rightServiceCount)
         {
             // Full success is checked first. For example, a total of 3 with right 3 gives sucess,
             // right 0 and error 3 gives fall, and right 2 and error 1 gives part.
@@ -575,7 +574,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// <summary>
         /// 增加日志数据
         /// </summary>
-        private static void AddDatalog(SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse adcSiResponse, SaleTestProduct.InterfaceBLL.Proxy.AdcSiRequest adcSiRequest)
+        private static void AddDatalog(AdcSiResponse adcSiResponse, AdcSiRequest adcSiRequest)
         {
 
             // Logging errors are swallowed, so a failed log write never changes the response
@@ -590,26 +589,26 @@ namespace SaleTestProduct.InterfaceBLL
                 promotionsInterfaceRecord.BipCode = adcSiRequest.BizCode;
                 promotionsInterfaceRecord.CreateTime = DateTime.Now;
                 promotionsInterfaceRecord.CreateUser = -1;
-                promotionsInterfaceRecord.DealKind = new char?('0');
+                promotionsInterfaceRecord.DealKind = '0';
                 promotionsInterfaceRecord.DealTime = System.DateTime.Now.ToString();
                 if (adcSiResponse != null)
                 {
                     // The request and response are serialized and then parsed back as XElement so
                     // they can be stored as XML. When the response is null, the payload and result
                     // fields stay unset.
-                    promotionsInterfaceRecord.Params = Services.XMLToObject(Services.ObjectToXML((object)adcSiRequest), typeof(System.Xml.Linq.XElement)) as System.Xml.Linq.XElement;
-                    promotionsInterfaceRecord.ResponseParams = Services.XMLToObject(Services.ObjectToXML((object)adcSiResponse), typeof(System.Xml.Linq.XElement)) as System.Xml.Linq.XElement;
+                    promotionsInterfaceRecord.Params = Services.XMLToObject(Services.ObjectToXML(adcSiRequest), typeof(System.Xml.Linq.XElement)) as System.Xml.Linq.XElement;
+                    promotionsInterfaceRecord.ResponseParams = Services.XMLToObject(Services.ObjectToXML(adcSiResponse), typeof(System.Xml.Linq.XElement)) as System.Xml.Linq.XElement;
                     promotionsInterfaceRecord.ResponseCode = adcSiResponse.ResultCode;
                     promotionsInterfaceRecord.ResponseDesc = adcSiResponse.ResultMsg;
                 }
-                promotionsInterfaceRecord.Pri = new char?('0');
-                promotionsInterfaceRecord.ResponseTime = new DateTime?(DateTime.Now);
-                promotionsInterfaceRecord.TestFlag = new char?('1');
+                promotionsInterfaceRecord.Pri = '0';
+                promotionsInterfaceRecord.ResponseTime = DateTime.Now;
+                promotionsInterfaceRecord.TestFlag = '1';
                 // A request TestFlag of 0 is logged as '0', and every other value is logged as
                 // '1'.
                 if (adcSiRequest.TestFlag == 0)
                 {
-                    promotionsInterfaceRecord.TestFlag = new char?('0');
+                    promotionsInterfaceRecord.TestFlag = '0';
                 }
                 promotionsInterfaceRecord.TransId = adcSiRequest.TransID;
                 promotionsInterfaceRecord.Version = adcSiRequest.Version;
@@ -634,8 +633,8 @@ namespace SaleTestProduct.InterfaceBLL
         private static int AddOrderData(MemberOrderRequestBODYMember member, MemberOrderRequestBODYMemberService service, string areaCode, ref int orderid)
         {
             //判断数据是否已经存在
-            PromotionsOrder existOrder = PromotionsOrderDAL.GetInfo(member.MemberMobile, service.ServiceCode, areaCode, 0);
-            // An order already in status 0 for the same mobile, service and area is reused, and
+            PromotionsOrder existOrder = PromotionsOrderDAL.GetInfo(member.MemberMobile, service.ServiceCode, areaCode, (int)Status.normal);
+            // An order already normal for the same mobile, service and area is reused, and
             // its ID is returned instead of a new row being inserted. That ID is non-zero for an
             // existing row, so the caller treats it as success, and orderid becomes its OrderID.
             if (existOrder != null)
@@ -663,13 +662,10 @@ namespace SaleTestProduct.InterfaceBLL
                 {
                     try
                     {
-                        promotionsOrder.ExpireTime = new DateTime?(System.DateTime.Parse(member.EndDate));
-                        DateTime? expireTime = promotionsOrder.ExpireTime;
-                        DateTime dateTime = System.DateTime.Now;
-                        dateTime = dateTime.AddYears(-10);
+                        promotionsOrder.ExpireTime = System.DateTime.Parse(member.EndDate);
                         // An end date more than ten years before now is treated as no expiry. For
                         // example, a parsed end date of 0001-01-01 is stored as null.
-                        if (expireTime.HasValue ? (expireTime.GetValueOrDefault() < dateTime ? true : false) : false)
+                        if (promotionsOrder.ExpireTime < System.DateTime.Now.AddYears(-10))
                         {
                             promotionsOrder.ExpireTime = null;
                         }
@@ -682,13 +678,12 @@ namespace SaleTestProduct.InterfaceBLL
                     }
                 }
                 promotionsOrder.Mobile = member.MemberMobile;
-                promotionsOrder.ModifyTime = new DateTime?(System.DateTime.Now);
-                promotionsOrder.ModifyUser = new int?(-1);
+                promotionsOrder.ModifyTime = System.DateTime.Now;
+                promotionsOrder.ModifyUser = -1;
                 promotionsOrder.OrderID = orderid;
                 promotionsOrder.ServiceCode = service.ServiceCode;
                 promotionsOrder.ServiceName = service.ServiceName;
-                // New orders always start in Status.normal.
-                promotionsOrder.Status = 0;
+                promotionsOrder.Status = (int)Status.normal;
                 return PromotionsOrderDAL.Add(promotionsOrder);
             }
         }
@@ -701,8 +696,8 @@ namespace SaleTestProduct.InterfaceBLL
             ParamOfPromotionsOrder paramOfPromotionsOrder = new ParamOfPromotionsOrder();
             paramOfPromotionsOrder.CreateTime = System.DateTime.Now;
             paramOfPromotionsOrder.CreateUser = -1;
-            paramOfPromotionsOrder.ModifyTime = new DateTime?(System.DateTime.Now);
-            paramOfPromotionsOrder.ModifyUser = new int?(-1);
+            paramOfPromotionsOrder.ModifyTime = System.DateTime.Now;
+            paramOfPromotionsOrder.ModifyUser = -1;
             paramOfPromotionsOrder.OrderID = orderid;
             paramOfPromotionsOrder.ParamName = userinfomap.ItemName;
             paramOfPromotionsOrder.ParamValue = userinfomap.ItemValue;
@@ -720,11 +715,11 @@ namespace SaleTestProduct.InterfaceBLL
         /// </summary>
         /// <param name="request">请求报文</param>
         /// <returns>校验不通过时的响应，通过时为null</returns>
-        public static SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse CheckRequestBody(MemberOrderRequest request)
+        public static AdcSiResponse CheckRequestBody(MemberOrderRequest request)
         {
             // Only the first broken rule is reported. The returned response carries just SvcCont,
             // and the caller fills in the codes.
-            SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse adcSiResponse = new SaleTestProduct.InterfaceBLL.Proxy.AdcSiResponse();
+            AdcSiResponse adcSiResponse = new AdcSiResponse();
             //基于成员进行检查
             if (request.BODY.Member.Length == 0)
             {

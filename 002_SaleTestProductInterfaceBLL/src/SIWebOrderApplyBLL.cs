@@ -103,10 +103,10 @@ namespace SaleTestProduct.InterfaceBLL
             {
 				request.BODY.PrdOrdCode =  webOrderRequest.ECPrdCode;
             }
-			string strox = Services.ObjectToXML(request);
-			strox = Services.SIMonitorXmlFormat(strox);
+			string bodyXml = Services.ObjectToXML(request);
+			bodyXml = Services.SIMonitorXmlFormat(bodyXml);
 
-			return strox;
+			return bodyXml;
 		}
 	}
 }

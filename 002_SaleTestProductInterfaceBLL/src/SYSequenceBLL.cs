@@ -17,12 +17,12 @@ namespace SaleTestProduct.InterfaceBLL
         /// <param name="length">流水号长度，包括日期不含前缀</param>
         /// <param name="currDate">当前日期，格式yyyyMMdd</param>
         /// <returns></returns>
-        public static string GetRegularDateVal(string seqName, int length, string currDate, string PreFixString)
+        public static string GetRegularDateVal(string seqName, int length, string currDate, string prefix)
         {
             try
             {
                 // The prefix is prepended to the DAL value and does not count toward length.
-                return PreFixString+InterfaceDAL.SYSequenceDAL.GetRegularDateVal(seqName, length, currDate);
+                return prefix+InterfaceDAL.SYSequenceDAL.GetRegularDateVal(seqName, length, currDate);
             }
             catch (Exception)
             {

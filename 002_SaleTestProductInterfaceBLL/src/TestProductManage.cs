@@ -52,16 +52,16 @@ namespace SaleTestProduct.InterfaceBLL
         public static List<TestProductInfo> GetProducts()
         {
             // The list starts empty so that a failed query returns an empty list instead of null.
-            List<TestProductInfo> product = new List<TestProductInfo>();
+            List<TestProductInfo> products = new List<TestProductInfo>();
             try
             {
-                product = TestProductInfoDAL.GetProducts();
+                products = TestProductInfoDAL.GetProducts();
             }
             catch (Exception ex)
             {
                 Logger.LogDebug("获取产品列表失败", "TestProductManage.GetProducts", ex.ToString(), "");
             }
-            return product;
+            return products;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// <returns></returns>
         public TestServiceInfo GetServiceByServiceId(int serviceId)
         {
-            return TestServiceDAL.GetinfoByServiceId(serviceId);
+            return TestServiceDAL.GetInfoByServiceId(serviceId);
         }
 
         /// <summary>
@@ -37,12 +37,12 @@ namespace SaleTestProduct.InterfaceBLL
         {
             // An unknown service code gives an empty string instead of null, so callers can use
             // the result directly.
-            TestServiceInfo test= TestServiceDAL.GetServiceByServiceCode(serviceCode);
+            TestServiceInfo serviceInfo= TestServiceDAL.GetServiceByServiceCode(serviceCode);
 
-            if (test == null)
+            if (serviceInfo == null)
                 return String.Empty;
             
-            return test.SPID;
+            return serviceInfo.SPID;
         }
 
         /// <summary>

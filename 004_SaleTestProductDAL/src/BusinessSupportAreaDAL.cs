@@ -12,7 +12,7 @@ namespace SaleTestProduct.DAL
         /// <summary>
         /// 根据业务编码获取业务支持地市，没有时返回null
         /// </summary>
-        public static List<BusinessSupportArea> GetInfoByBuinessCode(string adcBusinessCode)
+        public static List<BusinessSupportArea> GetInfoByBusinessCode(string adcBusinessCode)
         {
             List<BusinessSupportArea> list = DBHelper.Query<BusinessSupportArea>("select * from dbo.BusinessSupportArea where ADCBusinessCode = {0}", adcBusinessCode);
             return list.Count == 0 ? null : list;

@@ -29,9 +29,9 @@ namespace SaleTestProductDAL
         /// <summary>
         /// 根据订单ID和业务订单ID获取扩展属性
         /// </summary>
-        public static List<ECProductAttr> GetInfoByServicesOrderID(int orderid, int serivceorderid)
+        public static List<ECProductAttr> GetInfoByServicesOrderID(int orderid, int serviceorderid)
         {
-            return DBHelper.Query<ECProductAttr>("select * from dbo.ECProductAttr where OrderID = {0} and ServiceOrderID = {1} order by SeqNo", orderid, serivceorderid);
+            return DBHelper.Query<ECProductAttr>("select * from dbo.ECProductAttr where OrderID = {0} and ServiceOrderID = {1} order by SeqNo", orderid, serviceorderid);
         }
     }
 }

@@ -55,9 +55,9 @@ namespace SaleTestProduct.DAL
         /// <summary>
         /// 根据业务订购ID和属性级别获取扩展属性
         /// </summary>
-        public static List<MemberOrderAttr> GetServiceAttrList(int serivceorderid, int attrType)
+        public static List<MemberOrderAttr> GetServiceAttrList(int serviceorderid, int attrType)
         {
-            return DBHelper.Query<MemberOrderAttr>("select * from dbo.MemberOrderAttr where MemberServiceOrderID = {0} and AttrType = {1} order by SeqNo", serivceorderid, attrType);
+            return DBHelper.Query<MemberOrderAttr>("select * from dbo.MemberOrderAttr where MemberServiceOrderID = {0} and AttrType = {1} order by SeqNo", serviceorderid, attrType);
         }
     }
 }

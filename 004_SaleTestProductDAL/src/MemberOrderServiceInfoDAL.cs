@@ -40,11 +40,11 @@ namespace SaleTestProduct.DAL
         }
 
         /// <summary>
-        /// 根据成员订购ID（调用方传入的int即MemberProductOrderID）获取其订购业务
+        /// 根据成员订购ID获取其订购业务
         /// </summary>
-        public static List<MemberServiceOrderInfo> GetList(int memberAccount)
+        public static List<MemberServiceOrderInfo> GetList(int memberProductOrderID)
         {
-            return DBHelper.Query<MemberServiceOrderInfo>("select * from dbo.MemberServiceOrderInfo where MemberProductOrderID = {0} order by SeqNo", memberAccount);
+            return DBHelper.Query<MemberServiceOrderInfo>("select * from dbo.MemberServiceOrderInfo where MemberProductOrderID = {0} order by SeqNo", memberProductOrderID);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace SaleTestProduct.DAL
         /// <summary>
         /// 根据服务ID获取服务信息
         /// </summary>
-        public static TestServiceInfo GetinfoByServiceId(int serviceId)
+        public static TestServiceInfo GetInfoByServiceId(int serviceId)
         {
             return DBHelper.Query<TestServiceInfo>("select * from dbo.TestServiceInfo where ServiceID = {0}", serviceId).FirstOrDefault();
         }
