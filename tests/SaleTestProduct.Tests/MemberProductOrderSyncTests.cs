@@ -99,7 +99,7 @@ namespace SaleTestProduct.Tests
             MemberProductOrderInfo info = service.GetInfo(seqNo);
             Assert.Equal(new object[] { "m1", orderId, "SP1", new DateTime(2024, 3, 1) }, new object[] { info.MemberAccount, info.OrderID, info.SalePlanID, info.EffectTime });
 
-            DataTable all = service.GetListByWhere(ECProductOrderInfo.OperationType.Normal, "P01", "测试", "EC01", "PO01", "m1", "13800000000", 1, DateTime.Today, DateTime.Now.AddMinutes(1)).Tables[0];
+            DataTable all = service.GetListByWhere(ECProductOrderInfo.OperationType.Normal, "P01", "测试", "EC01", "PO01", "m1", "13800000000", (int)MemberProductOrderInfo.OperationType.OpenNormal, DateTime.Today, DateTime.Now.AddMinutes(1)).Tables[0];
             Assert.Equal("甲公司", all.Rows.Cast<DataRow>().Single()["ECName"]);
             Assert.Equal(0, service.GetListByWhere(ECProductOrderInfo.OperationType.Normal, null, null, null, null, "m2", null, null, null, null).Tables[0].Rows.Count);
             Assert.Equal(0, service.GetListByWhere(ECProductOrderInfo.OperationType.Pause, null, null, null, null, null, null, null, null, null).Tables[0].Rows.Count);

@@ -8,8 +8,8 @@ namespace SaleTestProduct.Model.DispatchEntity
     public class MemberPreOpenResultInfo
     {
         private string productCode;
-        private string eCCode;
-        private string eCPrdCode;
+        private string ecCode;
+        private string ecPrdCode;
         private List<MemberPreOpenResultMemberInfo> members;
         public string ProductCode
         {
@@ -18,13 +18,13 @@ namespace SaleTestProduct.Model.DispatchEntity
         }
         public string ECCode
         {
-            get { return eCCode; }
-            set { eCCode = value; }
+            get { return ecCode; }
+            set { ecCode = value; }
         }
         public string ECPrdCode
         {
-            get { return eCPrdCode; }
-            set { eCPrdCode = value; }
+            get { return ecPrdCode; }
+            set { ecPrdCode = value; }
         }
         public List<MemberPreOpenResultMemberInfo> Members
         {

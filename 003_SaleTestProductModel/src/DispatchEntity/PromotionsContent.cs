@@ -6,8 +6,8 @@ namespace SaleTestProduct.Model.DispatchEntity
     public class PromotionsContent
     {
         private int msgID;
-        private string sPID;
-        private string gWServiceCode;
+        private string spID;
+        private string gwServiceCode;
         private string port;
         private string mobile;
         private string content;
@@ -18,13 +18,13 @@ namespace SaleTestProduct.Model.DispatchEntity
         }
         public string SPID
         {
-            get { return sPID; }
-            set { sPID = value; }
+            get { return spID; }
+            set { spID = value; }
         }
         public string GWServiceCode
         {
-            get { return gWServiceCode; }
-            set { gWServiceCode = value; }
+            get { return gwServiceCode; }
+            set { gwServiceCode = value; }
         }
         public string Port
         {

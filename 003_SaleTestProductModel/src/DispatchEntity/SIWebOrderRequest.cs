@@ -10,8 +10,8 @@ namespace SaleTestProduct.Model.DispatchEntity
         private string mobile;
         private string serviceCode;
         private string productCode;
-        private string eCCode;
-        private string eCPrdCode;
+        private string ecCode;
+        private string ecPrdCode;
         private DateTime startTime;
         public string Mobile
         {
@@ -30,13 +30,13 @@ namespace SaleTestProduct.Model.DispatchEntity
         }
         public string ECCode
         {
-            get { return eCCode; }
-            set { eCCode = value; }
+            get { return ecCode; }
+            set { ecCode = value; }
         }
         public string ECPrdCode
         {
-            get { return eCPrdCode; }
-            set { eCPrdCode = value; }
+            get { return ecPrdCode; }
+            set { ecPrdCode = value; }
         }
         public DateTime StartTime
         {

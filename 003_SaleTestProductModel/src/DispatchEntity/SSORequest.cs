@@ -5,23 +5,23 @@ namespace SaleTestProduct.Model.DispatchEntity
     /// </summary>
     public class SSORequest
     {
-        private string sICode;
-        private string tOKEN;
-        private string uRL;
+        private string siCode;
+        private string token;
+        private string url;
         public string SICode
         {
-            get { return sICode; }
-            set { sICode = value; }
+            get { return siCode; }
+            set { siCode = value; }
         }
         public string TOKEN
         {
-            get { return tOKEN; }
-            set { tOKEN = value; }
+            get { return token; }
+            set { token = value; }
         }
         public string URL
         {
-            get { return uRL; }
-            set { uRL = value; }
+            get { return url; }
+            set { url = value; }
         }
     }
 }

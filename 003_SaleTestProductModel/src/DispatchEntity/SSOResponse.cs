@@ -8,7 +8,7 @@ namespace SaleTestProduct.Model.DispatchEntity
         private int resultCode;
         private string resultMessage;
         private string account;
-        private string eCCode;
+        private string ecCode;
         public int ResultCode
         {
             get { return resultCode; }
@@ -26,8 +26,8 @@ namespace SaleTestProduct.Model.DispatchEntity
         }
         public string ECCode
         {
-            get { return eCCode; }
-            set { eCCode = value; }
+            get { return ecCode; }
+            set { ecCode = value; }
         }
     }
 }
