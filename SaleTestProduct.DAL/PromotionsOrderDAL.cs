@@ -37,7 +37,7 @@ namespace SaleTestProduct.DAL
         /// <summary>
         /// 根据手机号、业务编码获取未注销的订购信息
         /// </summary>
-        public static PromotionsOrder GetInfoByMobileandServiceCodeandOrderid(string mobile, string serviceCode)
+        public static PromotionsOrder GetInfoByMobileAndServiceCode(string mobile, string serviceCode)
         {
             return DBHelper.Query<PromotionsOrder>("select * from dbo.PromotionsOrder where Mobile = {0} and ServiceCode = {1} and Status <> 1 order by ID desc limit 1", mobile, serviceCode).FirstOrDefault();
         }

@@ -16,7 +16,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// <returns></returns>
         public static int Add(ECProductOrderInfo info)
         {
-            // A thin pass-through to the data layer; the returned count comes from the DAL.
+            // A thin pass-through to the data layer; the returned id comes from the DAL.
             return ECProductOrderInfoDAL.Add(info);
         }
 

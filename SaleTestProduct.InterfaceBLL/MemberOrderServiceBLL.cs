@@ -31,7 +31,7 @@ namespace SaleTestProduct.InterfaceBLL
         /// <summary>
 	    /// 得到一个对象实体
 	    /// </summary>
-	    public SaleTestProduct.Model.MemberServiceOrderInfo GetInfo(int seqNo)
+	    public MemberServiceOrderInfo GetInfo(int seqNo)
         {
             // Data layer exceptions are logged and swallowed; a null result means either not found
             // or a failed read.

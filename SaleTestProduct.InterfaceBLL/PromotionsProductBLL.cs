@@ -448,7 +448,7 @@ namespace SaleTestProduct.InterfaceBLL
             {
                 try
                 {
-                    PromotionsOrder order = PromotionsOrderDAL.GetInfoByMobileandServiceCodeandOrderid(member.MemberMobile, service.ServiceCode);
+                    PromotionsOrder order = PromotionsOrderDAL.GetInfoByMobileAndServiceCode(member.MemberMobile, service.ServiceCode);
                     if (order != null)
                     {
                         // Old parameters are deleted before the new ones are added. If an add
