@@ -50,12 +50,12 @@ namespace SaleTestProduct.InterfaceBLL
         /// 调用ADC接口，并获取应答
         /// </summary>
         /// <param name="memberPreOpenResultInfo"></param>
-        /// <param name="memberShipRequest"></param>
-        public void InvokeADCInterface(MemberPreOpenResultInfo memberPreOpenResultInfo, MemberShipResult memberShipRequest)
+        /// <param name="memberShipResult"></param>
+        public void InvokeADCInterface(MemberPreOpenResultInfo memberPreOpenResultInfo, MemberShipResult memberShipResult)
         {
             //初始化请求ADC
             AdcSiRequest adcRequest = InitResponseForADC.InitRequestForADC("SI903", memberPreOpenResultInfo.ProductCode, false);
-            adcRequest.SvcCont = Services.ObjectToXML(memberShipRequest);
+            adcRequest.SvcCont = Services.ObjectToXML(memberShipResult);
             //发送请求到ADC
             ADCInterfaceForSI adcService = new ADCInterfaceForSI();
             // A null response is treated as "no answer" from the platform.
